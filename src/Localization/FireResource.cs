@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Fire.Localization;
+
+public class FireResource
+{
+}
